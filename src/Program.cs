@@ -22,12 +22,14 @@ namespace installer_binary
             foreach (PatchRecord record in records)
             {
                 string stLine = $"{record.folder}/{record.path} size {record.size} hash {record.hash}";
-                Console.WriteLine(record.IsArc ? $"{stLine} archive, {record.content.Count} entries" : stLine);
                 if (record.IsArc)
                 {
+                    Console.WriteLine($"{stLine} archive, {record.content.Count} entries");
                     foreach (PatchContentRecord entry in record.content)
                         Console.WriteLine($"    {entry.path} size {entry.size} hash {entry.hash}");
                 }
+                else
+                    Console.WriteLine(stLine);
             }
         }
     }
